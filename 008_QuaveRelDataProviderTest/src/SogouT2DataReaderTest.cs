@@ -1,4 +1,3 @@
-using System.Windows.Forms;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
 using QuaveRel.ConfigProvider;
 using QuaveRel.DataProvider;

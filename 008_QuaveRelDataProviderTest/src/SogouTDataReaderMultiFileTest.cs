@@ -1,4 +1,3 @@
-using System.Windows.Forms;
 using System.IO;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
 using QuaveRel.ConfigProvider;

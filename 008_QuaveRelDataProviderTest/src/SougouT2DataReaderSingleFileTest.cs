@@ -41,10 +41,10 @@ namespace QuaveRel.DataProviderTest
         public static void MyClassInitialize(TestContext testContext)
         {
             // reset the path to path of source file.
-            sougouDataPath = ConfigDataProvider.Default.SougouT2DataPath;
+            sougouDataPath = ConfigDataProvider.Default.SogouT2DataPath;
             // The tests in this class rely on this sample file holding exactly 485 records,
             // beginning with the three checked in GetNextDataTest.
-            ConfigDataProvider.Default.SougouT2DataPath = "../Data/SogouT.mini";
+            ConfigDataProvider.Default.SogouT2DataPath = "../Data/SogouT.mini";
         }
         
         //Use ClassCleanup to run code after all tests in a class have run
@@ -52,7 +52,7 @@ namespace QuaveRel.DataProviderTest
         public static void MyClassCleanup()
         {
             // restore the path.
-            ConfigDataProvider.Default.SougouT2DataPath = sougouDataPath;
+            ConfigDataProvider.Default.SogouT2DataPath = sougouDataPath;
         }
 
         #region Constructor test

@@ -41,10 +41,10 @@ namespace QuaveRel.DataProviderTest
         public static void MyClassInitialize(TestContext testContext)
         {
             // reset the path to path of source file.
-            sougouDataPath = ConfigDataProvider.Default.SougouT2DataPath;
+            sougouDataPath = ConfigDataProvider.Default.SogouT2DataPath;
             // The tests below rely on this file holding exactly 500 records, in the order asserted
             // in GetNextDataTest.
-            ConfigDataProvider.Default.SougouT2DataPath = "../Data/SogouT2.mini.txt";
+            ConfigDataProvider.Default.SogouT2DataPath = "../Data/SogouT2.mini.txt";
         }
         
         //Use ClassCleanup to run code after all tests in a class have run
@@ -52,7 +52,7 @@ namespace QuaveRel.DataProviderTest
         public static void MyClassCleanup()
         {
             // restore the path.
-            ConfigDataProvider.Default.SougouT2DataPath = sougouDataPath;
+            ConfigDataProvider.Default.SogouT2DataPath = sougouDataPath;
         }
 
         #region Constructor/Finalize test

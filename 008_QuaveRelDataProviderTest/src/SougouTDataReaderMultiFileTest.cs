@@ -55,10 +55,10 @@ namespace QuaveRel.DataProviderTest
                 File.Copy(dataMinePath, sougouDataDir + i.ToString());
             }
             // reset the directory to temp dir.
-            sougouDataPath = ConfigDataProvider.Default.SougouTDataPath;
+            sougouDataPath = ConfigDataProvider.Default.SogouTDataPath;
             // This class points SougouTDataPath at a directory rather than a single file, so the
             // reader has to handle several files under one setting.
-            ConfigDataProvider.Default.SougouTDataPath = sougouDataDir;
+            ConfigDataProvider.Default.SogouTDataPath = sougouDataDir;
         }
         
         // 使用 ClassCleanup 在类中的所有测试都已运行完后运行代码
@@ -66,7 +66,7 @@ namespace QuaveRel.DataProviderTest
         public static void MyClassCleanup()
         {
             // restore the path setting.
-            ConfigDataProvider.Default.SougouTDataPath = sougouDataPath;
+            ConfigDataProvider.Default.SogouTDataPath = sougouDataPath;
             // delete the dir.
             Directory.Delete(sougouDataDir, recursive: true);
         }

@@ -51,7 +51,7 @@ namespace QuaveRel.IndexCreator
             {
                 // Title and the first body sentence both use sentence index 0; only the Title/Self
                 // position tells their hits apart.
-                AddSentence(document.DocID, document.SentenceList[i], i, TermHTMLPosition.Self);
+                AddSentence(document.DocID, document.SentenceList[i], i, TermHTMLPosition.Normal);
             }
         }
 

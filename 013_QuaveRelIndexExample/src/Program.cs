@@ -15,7 +15,7 @@ namespace QuaveRel.IndexExample
 		{
 			// The corpus path is set before the ranker is constructed so that it reads this sample
 			// folder.
-			ConfigDataProvider.Default.SougouTDataPath = @"F:\QuaveRelData\SogouT\SogouT.reduced\sample";
+			ConfigDataProvider.Default.SogouTDataPath = @"F:\QuaveRelData\SogouT\SogouT.reduced\sample";
 			DateTime start = DateTime.Now;
 
 			Ranker ranker = new Ranker();

@@ -4,7 +4,6 @@ using QuaveRel.IndexEntities;
 using QuaveRel.IndexEntities.Helper;
 using QuaveRel.IndexEntities.Document;
 using QuaveRel.IndexMerger.Helper;
-using QuaveRel.IndexMerger.Benchmark;
 
 using System;
 using NLog;

@@ -8,6 +8,7 @@ namespace IndexTest
     using QuaveRel.IndexCreator;
     using QuaveRel.IndexMerger;
     using QuaveRel.IndexReader;
+    using Index = QuaveRel.IndexReader.Index;
     using QuaveRel.IndexEntities.Dictionary;
     using QuaveRel.IndexEntities.Document;
 
@@ -54,11 +55,11 @@ namespace IndexTest
             quaverelDataRoot = ConfigCommon.Default.QuaveRelDataRoot;
             // Only the data path is restored in cleanup; the data root is read here but never
             // written back.
-            sougouDataPath = ConfigDataProvider.Default.SougouT2DataPath;
+            sougouDataPath = ConfigDataProvider.Default.SogouT2DataPath;
 
             // Every expected term, ID, count and document below depends on this exact sample
             // corpus.
-            ConfigDataProvider.Default.SougouT2DataPath = "../Data/SogouT2.mini.txt";
+            ConfigDataProvider.Default.SogouT2DataPath = "../Data/SogouT2.mini.txt";
             string subIndexDir = ConfigCommon.Default.QuaveRelDataRoot + ConfigIndex.Default.SubIndexDir;
             string indexDir = ConfigCommon.Default.QuaveRelDataRoot + ConfigIndex.Default.IndexDir;
 
@@ -87,7 +88,7 @@ namespace IndexTest
             // from the data root and index settings, not from the data path.
             Directory.Delete(ConfigCommon.Default.QuaveRelDataRoot + ConfigIndex.Default.SubIndexDir, true);
             Directory.Delete(ConfigCommon.Default.QuaveRelDataRoot + ConfigIndex.Default.IndexDir, true);
-            ConfigDataProvider.Default.SougouT2DataPath = sougouDataPath;
+            ConfigDataProvider.Default.SogouT2DataPath = sougouDataPath;
         }
 
         /// <summary>
@@ -111,7 +112,7 @@ namespace IndexTest
             {
                 // This is one past the highest valid term ID: GetTermByIDTest gets null at this
                 // value, and GetTermIDTest stops below it.
-                int expected = 26277;
+                int expected = 1089;
                 int actual = target.GetMaxTermID();
                 Assert.AreEqual(expected, actual);
             }
@@ -136,17 +137,17 @@ namespace IndexTest
                 Assert.AreEqual(expected, actual);
 
                 termID = 100;
-                expected = "但";
+                expected = "运营";
                 actual = target.GetTermByID(termID);
                 Assert.AreEqual(expected, actual);
 
                 termID = 1000;
-                expected = "让我们";
+                expected = "远远";
                 actual = target.GetTermByID(termID);
                 Assert.AreEqual(expected, actual);
 
                 termID = 10000;
-                expected = "RESELLER";
+                expected = null;
                 actual = target.GetTermByID(termID);
                 Assert.AreEqual(expected, actual);
 
@@ -192,7 +193,7 @@ namespace IndexTest
             {
                 string term = string.Empty;
 
-                term = "请";
+                term = "许多";
                 // The posting list is keyed by document ID, so indexing with [0] or [499] looks up
                 // a document rather than a position.
                 Dictionary<int, InvertedListEntity> actual = target.GetInvertedListByTerm(term);

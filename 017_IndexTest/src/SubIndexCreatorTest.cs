@@ -52,7 +52,7 @@ namespace IndexTest
         public void CreateSubIndexTest()
         {
             //测试数据
-            ConfigDataProvider.Default.SougouT2DataPath = "../Data/SogouT2.mini.txt";
+            ConfigDataProvider.Default.SogouT2DataPath = "../Data/SogouT2.mini.txt";
             // The sub-index directory is built from the configured data root plus the configured
             // sub-index folder, so it follows whatever those settings hold when the test runs.
             string subIndexDir = ConfigCommon.Default.QuaveRelDataRoot + ConfigIndex.Default.SubIndexDir;

@@ -55,7 +55,7 @@ namespace IndexTest
         {
             // The merge reads whatever sub-indexes exist, so the small sample corpus is selected
             // before any index is built.
-            ConfigDataProvider.Default.SougouT2DataPath = "../Data/SogouT2.mini.txt";
+            ConfigDataProvider.Default.SogouT2DataPath = "../Data/SogouT2.mini.txt";
             string subIndexDir = ConfigCommon.Default.QuaveRelDataRoot + ConfigIndex.Default.SubIndexDir;
             string indexDir = ConfigCommon.Default.QuaveRelDataRoot + ConfigIndex.Default.IndexDir;
 

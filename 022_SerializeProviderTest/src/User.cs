@@ -1,5 +1,4 @@
 using System;
-using Microsoft.VisualStudio.TestTools.UnitTestFramework;
 
 namespace SerializeProviderTest
 {

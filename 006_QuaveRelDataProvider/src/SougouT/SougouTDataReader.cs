@@ -77,7 +77,7 @@ namespace QuaveRel.DataProvider.SougouT
         {
             currentEncodingIndex = 0;
             EncodingList = new List<Encoding>();
-            foreach (string encoding in ConfigDataProvider.Default.SougouTDataEncode)
+            foreach (string encoding in ConfigDataProvider.Default.SogouTDataEncode)
             {
                 EncodingList.Add(Encoding.GetEncoding(encoding));
             }
@@ -90,7 +90,7 @@ namespace QuaveRel.DataProvider.SougouT
             currentDataFileIndex = 0;
             dataFileList = new List<string>();
 
-            string path = ConfigDataProvider.Default.SougouTDataPath;
+            string path = ConfigDataProvider.Default.SogouTDataPath;
 
             // 如果是文件
             if (File.Exists(path))

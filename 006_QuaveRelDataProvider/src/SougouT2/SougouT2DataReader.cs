@@ -31,8 +31,8 @@ namespace QuaveRel.DataProvider.SougouT2
         /// </summary>
         public SougouT2DataReader()
         {
-            string path = ConfigDataProvider.Default.SougouT2DataPath;
-            string encode = ConfigDataProvider.Default.SougouT2DataEncode;
+            string path = ConfigDataProvider.Default.SogouT2DataPath;
+            string encode = ConfigDataProvider.Default.SogouT2DataEncode;
             try
             {
                 // Throws if the encoding name is unknown or the file cannot be opened; the error
