@@ -39,6 +39,9 @@ namespace QuaveRel.SerializeProvider
             }
             else if(providerIndex == 1)
             {
+                // protobuf-net 3 reads a collection such as a Dictionary at the root only once its
+                // model knows the type, as serializing it in the same process would have made it.
+                ProtoBuf.Serializer.PrepareSerializer<T>();
                 return ProtoBuf.Serializer.DeserializeWithLengthPrefix<T>(source, ProtoBuf.PrefixStyle.Fixed32);
             }
             else
