@@ -13,18 +13,21 @@ namespace QuaveRel.IndexExample
 	{
 		static void Main(string[] args)
 		{
-			// The corpus path is set before the ranker is constructed so that it reads this sample
-			// folder.
-			ConfigDataProvider.Default.SogouTDataPath = @"F:\QuaveRelData\SogouT\SogouT.reduced\sample";
+			IndexCreator.SougouReader();
+			IndexCreator.SubIndexCreate();
+			IndexMerger.Run();
+
 			DateTime start = DateTime.Now;
 
 			Ranker ranker = new Ranker();
 			ranker.Run();
 
-			// The elapsed wall-clock time covers only the ranking run, not the configuration
-			// above.
+			// The elapsed wall-clock time covers only the ranking run, not the steps before or
+			// after it.
 			TimeSpan interval = DateTime.Now - start;
 			Console.WriteLine( interval.ToString() );
+
+			IndexReader.Run();
 		}
 	}
 }
