@@ -81,5 +81,22 @@ namespace IndexTest
             Directory.Delete(subIndexDir, true);
             Directory.Delete(indexDir, true);
         }
+
+        /// <summary>
+        ///没有索引时拒绝读取，已有索引时拒绝合并
+        ///</summary>
+        [TestMethod()]
+        public void MissingAndExistingIndexTest()
+        {
+            string indexDir = ConfigCommon.Default.QuaveRelDataRoot + ConfigIndex.Default.IndexDir;
+            if (Directory.Exists(indexDir))
+                Directory.Delete(indexDir, true);
+            Assert.ThrowsExactly<System.ArgumentException>(() => new Index());
+
+            Directory.CreateDirectory(indexDir);
+            File.WriteAllText(QuaveRel.IndexEntities.Helper.IndexNameHelper.GetDictionaryFileName(), string.Empty);
+            Assert.ThrowsExactly<System.ArgumentException>(() => new SubIndexMerger());
+            Directory.Delete(indexDir, true);
+        }
     }
 }
