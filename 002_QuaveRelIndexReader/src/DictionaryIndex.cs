@@ -46,13 +46,13 @@ namespace QuaveRel.IndexReader
         {
             // FileMode.Open throws if the file is missing. The dictionary is read in full and
             // closed here, but the inverted list stream stays open until Dispose.
-            using (FileStream fs = new FileStream(dictionaryFname, FileMode.Open))
+            using (FileStream fs = new FileStream(dictionaryFname, FileMode.Open, FileAccess.Read, FileShare.Read))
             {
                 termList = Serializer.Deserialize<Dictionary<string, DictionaryIndexEntity>>(fs);
             }
             // Opened after the dictionary is loaded, so a failed dictionary read leaves no open
             // stream behind.
-            invertedListStream = new FileStream(invertedListFname, FileMode.Open);
+            invertedListStream = new FileStream(invertedListFname, FileMode.Open, FileAccess.Read, FileShare.Read);
         }
 
         /// <summary>
@@ -192,9 +192,18 @@ namespace QuaveRel.IndexReader
         /// </summary>
         internal DocumentIndex()
         {
-            LoadFromFile(IndexNameHelper.GetDocumentIndexFileName(), 
-                IndexNameHelper.GetParsedDocumentFileName(),
-                IndexNameHelper.GetOriginalDocumentFileName());
+            try
+            {
+                LoadFromFile(IndexNameHelper.GetDocumentIndexFileName(), 
+                    IndexNameHelper.GetParsedDocumentFileName(),
+                    IndexNameHelper.GetOriginalDocumentFileName());
+            }
+            catch
+            {
+                // Closes the parsed document file if the original one could not be opened.
+                Dispose();
+                throw;
+            }
         }
         #endregion
 
@@ -205,14 +214,14 @@ namespace QuaveRel.IndexReader
         /// <param name="docIndexFname"></param>
         private void LoadFromFile(string docIndexFname, string parsedDocFname, string oriDocFname)
         {
-            using (FileStream fs = new FileStream(docIndexFname, FileMode.Open))
+            using (FileStream fs = new FileStream(docIndexFname, FileMode.Open, FileAccess.Read, FileShare.Read))
             {
                 documentOffset = Serializer.Deserialize<Dictionary<int, DocumentOffset>>(fs);
             }
             // Both document files stay open until Dispose; FileMode.Open throws if either one is
             // missing.
-            parsedDocumentStream = new FileStream(parsedDocFname, FileMode.Open);
-            originalDocumentStream = new FileStream(oriDocFname, FileMode.Open);
+            parsedDocumentStream = new FileStream(parsedDocFname, FileMode.Open, FileAccess.Read, FileShare.Read);
+            originalDocumentStream = new FileStream(oriDocFname, FileMode.Open, FileAccess.Read, FileShare.Read);
         }
 
         /// <summary>

@@ -17,11 +17,11 @@ namespace QuaveRel.IndexReader
         #region Private fields
 
         /// <summary>
-        /// Static, so every Index instance reads through the same two readers. Creating a new Index
-        /// replaces them for all instances, and disposing any instance closes them for all.
+        /// Each Index instance reads through its own two readers, so disposing one instance leaves
+        /// the others open.
         /// </summary>
-        private static DictionaryIndex dictionaryIndex;
-        private static DocumentIndex documentIndex;
+        private DictionaryIndex dictionaryIndex;
+        private DocumentIndex documentIndex;
         private Logger logger;
         #endregion
 
@@ -55,7 +55,9 @@ namespace QuaveRel.IndexReader
             catch (Exception e)
             {
                 logger.Error("Error in Index Consturct: {0}", e.Message);
-                // A bare throw keeps the original exception and stack trace after logging.
+                // Closes a reader that was already built; a bare throw keeps the original
+                // exception and stack trace after logging.
+                Dispose();
                 throw;
             }
         }
@@ -193,8 +195,6 @@ namespace QuaveRel.IndexReader
                     // Dispose managed resources.
                     if (dictionaryIndex != null)
                     {
-                        // These are the shared static readers, so this closes them for every Index
-                        // instance.
                         dictionaryIndex.Dispose();
                     }
                     if (documentIndex != null)

@@ -321,5 +321,20 @@ namespace IndexTest
                 }
             }
         }
+
+        /// <summary>
+        ///两个Index同时打开索引，关闭其中一个不影响另一个的读取
+        ///</summary>
+        [TestMethod()]
+        public void TwoIndexesTest()
+        {
+            using (Index other = new Index())
+            {
+                Index first = new Index();
+                first.Dispose();
+                Assert.AreEqual(0, other.GetParsedDocumentByID(0).DocID);
+                Assert.AreEqual(107, other.GetInvertedListByTerm("许多").Count);
+            }
+        }
     }
 }
