@@ -34,16 +34,17 @@ namespace QuaveRel.ConfigProviderTest
 
 
         /// <summary>
-        ///Get的测试
+        ///Get的测试：停用词取自StopWordFName指定的文件，重复的行只算一次
         ///</summary>
         [TestMethod()]
         public void GetTest()
         {
             System.Collections.Generic.Dictionary<string, int> actual;
-            // Only checks that a dictionary comes back; an empty list still passes, so neither the
-            // entries nor their int values are checked here.
+            string fileName = "StopWordTest.txt";
+            System.IO.File.WriteAllLines(ConfigCommon.Default.ConfigDir + fileName, new[] { "的", "", "了", "", "的" });
+            ConfigCommon.Default["StopWordFName"] = fileName;
             actual = StopWord.Get();
-            Assert.IsNotNull(actual);
+            CollectionAssert.AreEquivalent(new[] { "的", "", "了" }, actual.Keys);
         }
     }
 }

@@ -19,14 +19,14 @@ namespace QuaveRel.ConfigProvider
 
         private static void GetStopWord()
         {
-            var targetFile = ConfigCommon.Default.ConfigDir + ConfigCommon.Default.SentenceSplitterFName;
+            var targetFile = ConfigCommon.Default.ConfigDir + ConfigCommon.Default.StopWordFName;
             var List = GetTxtAsStringArray.Get(targetFile);
-            // A repeated line makes Add throw, leaving this partly filled dictionary cached.
+            // A repeated line is kept once.
             stopWord = new Dictionary<string, int>();
             // Each line is a key exactly as read, with no trimming or case folding.
             foreach (var word in List)
             {
-                stopWord.Add(word, 1);
+                stopWord[word] = 1;
             }
         }
     }
