@@ -40,8 +40,8 @@ namespace QuaveRel.DataProvider {
                 string emptyLine = reader.ReadLine();
                 // Drops 5 leading and 6 trailing characters.
                 data.Url = urlLine.Substring(5, urlLine.Length - 11);
-                // Drops 8 leading and 8 trailing characters.
-                data.DocID = docIdLine.Substring(8, docIdLine.Length - 16);
+                // Drops 7 leading and 8 trailing characters.
+                data.DocID = docIdLine.Substring(7, docIdLine.Length - 15);
                 // Drops 9 leading and 10 trailing characters, so a 30-character line gives 11
                 // characters; a short or missing line throws.
                 data.Content = contentLine.Substring(9, contentLine.Length - 19);

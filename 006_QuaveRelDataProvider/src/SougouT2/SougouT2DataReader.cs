@@ -76,8 +76,8 @@ namespace QuaveRel.DataProvider.SougouT2
                 // characters from index 5. A line shorter than 11 characters, or null at end of
                 // file, throws here.
                 data.Url = urlLine.Substring(5, urlLine.Length - 11);
-                // Drops 8 leading and 8 trailing characters.
-                data.DocID = docIDLine.Substring(8, docIDLine.Length - 16);
+                // Drops 7 leading and 8 trailing characters.
+                data.DocID = docIDLine.Substring(7, docIDLine.Length - 15);
                 // Drops 9 leading and 10 trailing characters.
                 data.Content = contentLine.Substring(9, contentLine.Length - 19);
             }
