@@ -71,7 +71,7 @@ namespace QuaveRel.DataProvider {
         /// <summary>
         /// Each file is read once per configured encoding, and a pass returns only records whose
         /// declared encoding equals that pass's encoding, so each record comes out on its matching
-        /// pass.
+        /// pass; a record in an encoding outside the list comes out on the first pass.
         /// </summary>
         public DataEntity GetNextData() {
             // 要同时考虑编码和数据文件
@@ -126,8 +126,10 @@ namespace QuaveRel.DataProvider {
                     
                     // Before we return it, we need to check if the current encoding is match
                     Encoding encoding = HtmlContent.GetDeclaredEncoding(data.Content);
-                    // A record in another encoding is skipped here.
-                    if (encoding == EncodingList[currentEncodingIndex]) {
+                    // A record in another listed encoding is skipped here; one in an encoding
+                    // outside the list is returned on the first pass.
+                    if (encoding == EncodingList[currentEncodingIndex] ||
+                        (currentEncodingIndex == 0 && !EncodingList.Contains(encoding))) {
                         return data;
                     }
                     

@@ -194,8 +194,10 @@ namespace QuaveRel.DataProvider.SougouT
                     Encoding encoding = HtmlContent.GetDeclaredEncoding(data.Content);
                     // Encoding defines no == operator, so this compares references. A record whose
                     // declared encoding differs from the one tried in this pass is skipped; the
-                    // pass using its encoding is meant to return it.
-                    if (encoding == EncodingList[currentEncodingIndex])  // 是在本次编码的时候读到的
+                    // pass using its encoding is meant to return it, and the first pass returns
+                    // one whose encoding is outside the list.
+                    if (encoding == EncodingList[currentEncodingIndex] ||
+                        (currentEncodingIndex == 0 && !EncodingList.Contains(encoding)))  // 是在本次编码的时候读到的
                     {
                         return data;
                     }
