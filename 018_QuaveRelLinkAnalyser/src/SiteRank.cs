@@ -53,6 +53,8 @@ namespace QuaveRel.LinkAnalyser
 			}
 			// Init must follow the site count, as it sizes the arrays by count.
 			Init();
+			// Out links of all pages of a site, gathered before they are saved.
+			List<int>[] siteOutLinks = new List<int>[count];
 			using (FileStream fs = new FileStream(outLinkTempFile, FileMode.Create))
 			{
 				for (int i = 0; i < max; i++)
@@ -65,10 +67,9 @@ namespace QuaveRel.LinkAnalyser
 					List<string> urls = links.References;
 					string pageSite = HtmlUtility.GetUrlDomain(doc.URL);
 					int siteFrom = dicSiteToID[pageSite];
-					// Several pages share a site, so the last page's reference count wins, and
-					// offset below likewise keeps only the last page's list.
-					outDegree[siteFrom] = urls.Count;
-					List<int> inSite = new List<int>();
+					// Several pages share a site, so their reference counts and link lists add up.
+					outDegree[siteFrom] += urls.Count;
+					List<int> inSite = siteOutLinks[siteFrom] ?? (siteOutLinks[siteFrom] = new List<int>());
 					foreach (string url in urls)
 					{
 						string site = HtmlUtility.GetUrlDomain(url);
@@ -81,9 +82,11 @@ namespace QuaveRel.LinkAnalyser
 							inDegree[siteTo]++;
 						}
 					}
-
-					outLinksOffset[siteFrom] = fs.Position;
-					Serializer.Serialize(fs, inSite);
+				}
+				for (int i = 0; i < count; i++)
+				{
+					outLinksOffset[i] = fs.Position;
+					Serializer.Serialize(fs, siteOutLinks[i]);
 				}
 			}
 		}
