@@ -51,9 +51,8 @@ namespace QuaveRel.DataProviderTest
             Directory.CreateDirectory(sougouDataDir);
             for (int i = 0; i < SogouTDataReaderMultiFileTest.totalTestFileCount; i++)
             {
-                // File.Copy throws if the target already exists, so a directory left behind by an
-                // interrupted run makes this initialization fail.
-                File.Copy(path, sougouDataDir + i.ToString());
+                // Overwrites a copy left behind by an interrupted run.
+                File.Copy(path, sougouDataDir + i.ToString(), true);
             }
             // Saved only after the copies succeed; if copying throws, the setting has not yet been
             // changed.

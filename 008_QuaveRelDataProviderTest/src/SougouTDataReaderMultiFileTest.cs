@@ -45,14 +45,14 @@ namespace QuaveRel.DataProviderTest
 	    {
             string dataMinePath = "../Data/SogouT.mini";
             sougouDataDir = "sougouDataDir_Temp/";
-            // The copies go into a folder relative to the working directory. File.Copy fails if a
-            // copy is already there, for example one left by a run that stopped before cleanup.
+            // The copies go into a folder relative to the working directory. File.Copy overwrites a
+            // copy that is already there, for example one left by a run that stopped before cleanup.
             Directory.CreateDirectory(sougouDataDir);
             for (int i = 0; i < totalTestFileCount; i++)
             {
                 // The copies are named 0 to 4 so they form one directory of identical files for
                 // the reader to go through.
-                File.Copy(dataMinePath, sougouDataDir + i.ToString());
+                File.Copy(dataMinePath, sougouDataDir + i.ToString(), true);
             }
             // reset the directory to temp dir.
             sougouDataPath = ConfigDataProvider.Default.SogouTDataPath;

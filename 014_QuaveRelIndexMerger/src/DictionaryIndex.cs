@@ -55,27 +55,33 @@ namespace QuaveRel.IndexMerger
             // subIndexDictionaryList matches position i in invertedListStreamList because both
             // name lists come from the same prefix scan.
             ReadAllDictionary(dictionaryFNameList);
-            OpenInvertedListStreams(invertedListFNameList);
-
-            using (var mergedInvertedListStream = new FileStream(IndexNameHelper.GetInvertedListFileName(),
-                                                                 FileMode.Create))
+            try
             {
-                //遍历对大字典
-                foreach (var kvp in mergedIndexDictionary)
+                OpenInvertedListStreams(invertedListFNameList);
+
+                using (var mergedInvertedListStream = new FileStream(IndexNameHelper.GetInvertedListFileName(),
+                                                                     FileMode.Create))
                 {
-                    // Writes each term's merged postings in dictionary enumeration order and
-                    // records where they start.
-                    OperateOneTerm(kvp.Key, kvp.Value, mergedInvertedListStream, subIndexCount, documentIndex);
+                    //遍历对大字典
+                    foreach (var kvp in mergedIndexDictionary)
+                    {
+                        // Writes each term's merged postings in dictionary enumeration order and
+                        // records where they start.
+                        OperateOneTerm(kvp.Key, kvp.Value, mergedInvertedListStream, subIndexCount, documentIndex);
+                    }
+                }
+
+                using (var mergedIndexFileStream = new FileStream(IndexNameHelper.GetDictionaryFileName(), FileMode.Create))
+                {
+                    // Saved last so the stored offsets point into the merged posting file written
+                    // above.
+                    Serializer.Serialize(mergedIndexFileStream, mergedIndexDictionary);
                 }
             }
-
-            using (var mergedIndexFileStream = new FileStream(IndexNameHelper.GetDictionaryFileName(), FileMode.Create))
+            finally
             {
-                // Saved last so the stored offsets point into the merged posting file written
-                // above.
-                Serializer.Serialize(mergedIndexFileStream, mergedIndexDictionary);
+                CloseInvertedListStreams();
             }
-            CloseInvertedListStreams();
         }
 
         private Dictionary<int, InvertedListEntity> GetInvertedListByTerm(string term, int prefixIndex)
@@ -180,8 +186,7 @@ namespace QuaveRel.IndexMerger
         /// </summary>
         private void CloseInvertedListStreams()
         {
-            // Called only after a successful merge; an exception earlier leaves these streams
-            // open.
+            // Called after the merge, also when it fails.
             foreach (var curFileStream in invertedListStreamList)
             {
                 curFileStream.Close();

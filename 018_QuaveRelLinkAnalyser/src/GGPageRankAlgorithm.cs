@@ -109,9 +109,9 @@ namespace QuaveRel.LinkAnalyser
 			logger.Trace("Total in degree: {0}", inDegree.Sum());
 			logger.Trace("Total rank: {0}", rank.Sum());
 			logger.Trace("Top 10 pages:");
-			// The 11th largest value is the cutoff, so ties can log more than ten entries; with
-			// fewer than 11 entries the default 0 logs all.
-			double cri = rank.OrderByDescending(r => r).ElementAtOrDefault(10);
+			// The 10th largest value is the cutoff, so ties can log more than ten entries; with
+			// fewer than 10 entries the default 0 logs all.
+			double cri = rank.OrderByDescending(r => r).ElementAtOrDefault(9);
 			int max = rank.Length;
 			for (int i = 0; i < max; i++)
 			{
@@ -121,7 +121,7 @@ namespace QuaveRel.LinkAnalyser
 				}
 			}
 			logger.Trace("Top 10 indegrees:");
-			int indegCri = inDegree.OrderByDescending(deg => deg).ElementAtOrDefault(10);
+			int indegCri = inDegree.OrderByDescending(deg => deg).ElementAtOrDefault(9);
 			for (int i = 0; i < max; i++)
 			{
 				if (inDegree[i] >= indegCri)

@@ -74,7 +74,7 @@ namespace QuaveRel.LinkAnalyser
 		private void LogResult(Index index)
 		{
 			logger.Trace("Top 10 pages:");
-			double cri = rank.OrderByDescending(r => r).ElementAtOrDefault(10);
+			double cri = rank.OrderByDescending(r => r).ElementAtOrDefault(9);
 			int max = rank.Length;
 			for (int i = 0; i < max; i++)
 			{

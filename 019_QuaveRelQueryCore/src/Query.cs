@@ -271,11 +271,12 @@ namespace QuaveRel.QueryCore
         /// <returns>high lighted result</returns>
         private static string HightLight(StringBuilder result, List<string> query)
         {
-            foreach (string term in query)
+            foreach (string term in query.Distinct())
             {
                 string str = hightLightPrefix + term + hightLightPostfix;
                 // Plain substring replacement marks every occurrence, including ones inside longer
-                // words. A later term can also match text inside markup added for an earlier term.
+                // words; a repeated query word is marked once. A later term can also match text
+                // inside markup added for an earlier term.
                 result = result.Replace(term, str);
             }
             return result.ToString();
