@@ -80,13 +80,13 @@ namespace QuaveRel.LinkAnalyser
 			for (int i = 0; i < count; i++)
 			{
 				fs.Position = outLinksOffset[i];
-				List<int> inPageIDs = Serializer.Deserialize<List<int>>(fs);
-				if (inPageIDs == null) { continue; }
+				List<int> outPageIDs = Serializer.Deserialize<List<int>>(fs);
+				if (outPageIDs == null) { continue; }
 
 				// A node with outDegree 0 and a non-null list would divide by zero here; in
 				// PageRank outDegree counts all references, so it is never below the list length.
 				double v = (1 - alfa) * rank[i] / outDegree[i];
-				foreach (var j in inPageIDs)
+				foreach (var j in outPageIDs)
 				{
 					I[j] += v;
 				}

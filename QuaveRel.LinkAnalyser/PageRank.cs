@@ -63,20 +63,19 @@ namespace QuaveRel.LinkAnalyser
                     // Out degree counts every reference, including links to pages outside the
                     // index.
                     outDegree[i] = urls.Count;
-                    List<int> inPageIDs = new List<int>();
+                    List<int> outPageIDs = new List<int>();
                     foreach (var url in urls)
                     {
                         if (dicURLToID.ContainsKey(url))
                         {
-                            int pageFrom = dicURLToID[url];
-                            inPageIDs.Add(pageFrom);
-                            // The list holds link targets; the name inPageIDs is kept as is.
-                            inDegree[pageFrom]++;
+                            int pageTo = dicURLToID[url];
+                            outPageIDs.Add(pageTo);
+                            inDegree[pageTo]++;
                         }
                     }
                     // Offset per source ID lets ComputeRank seek to each list in any order.
                     outLinksOffset[i] = fs.Position;
-                    Serializer.Serialize(fs, inPageIDs);
+                    Serializer.Serialize(fs, outPageIDs);
                 }
 			}
 		}

@@ -69,7 +69,7 @@ namespace QuaveRel.LinkAnalyser
 					int siteFrom = dicSiteToID[pageSite];
 					// Several pages share a site, so their reference counts and link lists add up.
 					outDegree[siteFrom] += urls.Count;
-					List<int> inSite = siteOutLinks[siteFrom] ?? (siteOutLinks[siteFrom] = new List<int>());
+					List<int> outSites = siteOutLinks[siteFrom] ?? (siteOutLinks[siteFrom] = new List<int>());
 					foreach (string url in urls)
 					{
 						string site = HtmlUtility.GetUrlDomain(url);
@@ -78,7 +78,7 @@ namespace QuaveRel.LinkAnalyser
 						if (dicSiteToID.ContainsKey(site) && site != pageSite)
 						{
 							int siteTo = dicSiteToID[site];
-							inSite.Add(siteTo);
+							outSites.Add(siteTo);
 							inDegree[siteTo]++;
 						}
 					}
