@@ -20,11 +20,11 @@ namespace QuaveRel.ConfigProvider
         private static void GetStopWord()
         {
             var targetFile = ConfigCommon.Default.ConfigDir + ConfigCommon.Default.StopWordFName;
-            var List = GetTxtAsStringArray.Get(targetFile);
+            var words = GetTxtAsStringArray.Get(targetFile);
             // A repeated line is kept once.
             stopWord = new Dictionary<string, int>();
             // Each line is a key exactly as read, with no trimming or case folding.
-            foreach (var word in List)
+            foreach (var word in words)
             {
                 stopWord[word] = 1;
             }

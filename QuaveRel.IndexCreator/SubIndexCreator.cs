@@ -51,9 +51,9 @@ namespace QuaveRel.IndexCreator
         {
             // The reader built here is disposed when indexing ends, including when an exception
             // propagates.
-            using (IDataReader IdataReader = DataReaderFactory.CreateDataReader())
+            using (IDataReader dataReader = DataReaderFactory.CreateDataReader())
             {
-                CreateSubIndex(IdataReader);
+                CreateSubIndex(dataReader);
             }
         }
 

@@ -104,15 +104,15 @@ namespace QuaveRel.IndexMerger
             var fakeID = 0;
             foreach (var curDictionaryFile in dictionaryFnames)
             {
-                Dictionary<string, DictionaryIndexEntity> curIndexDictionalry;
+                Dictionary<string, DictionaryIndexEntity> curIndexDictionary;
                 using (var curFileStream = new FileStream(curDictionaryFile, FileMode.Open))
                 {
-                    curIndexDictionalry = Serializer.Deserialize<Dictionary<string, DictionaryIndexEntity>>(
+                    curIndexDictionary = Serializer.Deserialize<Dictionary<string, DictionaryIndexEntity>>(
                         curFileStream);
                 }
-                subIndexDictionaryList.Add(curIndexDictionalry);
+                subIndexDictionaryList.Add(curIndexDictionary);
                 //遍历每个小字典
-                foreach (var kvp in curIndexDictionalry)
+                foreach (var kvp in curIndexDictionary)
                 {
                     var curTerm = kvp.Key;
                     var curIndexEntity = kvp.Value;

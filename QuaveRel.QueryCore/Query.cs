@@ -192,9 +192,9 @@ namespace QuaveRel.QueryCore
 
         private static string sentenceSplitter = ConfigQuery.Default.AbstractSentenceSplitter;
 
-        private static string hightLightPrefix = ConfigQuery.Default.AbstractHighLightPrefix;
+        private static string highLightPrefix = ConfigQuery.Default.AbstractHighLightPrefix;
 
-        private static string hightLightPostfix = ConfigQuery.Default.AbstractHighLightPostfix;
+        private static string highLightPostfix = ConfigQuery.Default.AbstractHighLightPostfix;
 
         /// <summary>
         /// get abstract
@@ -208,7 +208,7 @@ namespace QuaveRel.QueryCore
             List<string> query)
         {
             // sentenceIndex -> occurence number of query array in this sentence.
-            Dictionary<int, int> senIndexOccerrenceNumberDic = new Dictionary<int, int>();
+            Dictionary<int, int> senIndexOccurrenceNumberDic = new Dictionary<int, int>();
 
             // sentenceIndex -> all matched term index of query terms.
             Dictionary<int, List<int>> senIndex2TermIndex = new Dictionary<int, List<int>>();
@@ -222,13 +222,13 @@ namespace QuaveRel.QueryCore
 
                 foreach (HitListEntity item in list)
                 {
-                    AddToDictionary(senIndexOccerrenceNumberDic, item.SentenceIndex);
+                    AddToDictionary(senIndexOccurrenceNumberDic, item.SentenceIndex);
                     AddToDictionary(senIndex2TermIndex, item.SentenceIndex, item.TermIndex);
                 }
             }
             // Sentences with more query-word hits come first. Ties keep no defined order among
             // themselves, because dictionary key order is not guaranteed.
-            List<int> senIndexs = senIndexOccerrenceNumberDic.Keys.OrderByDescending(k => senIndexOccerrenceNumberDic[k]).ToList();
+            List<int> senIndexs = senIndexOccurrenceNumberDic.Keys.OrderByDescending(k => senIndexOccurrenceNumberDic[k]).ToList();
 
             int maxSenIndex = Math.Min(maxSentenceNumber, senIndexs.Count);
             StringBuilder result = new StringBuilder();
@@ -258,7 +258,7 @@ namespace QuaveRel.QueryCore
                 }
             }
 
-            string str = HightLight(result, query);
+            string str = HighLight(result, query);
 
             return str;
         }
@@ -269,11 +269,11 @@ namespace QuaveRel.QueryCore
         /// <param name="result">result</param>
         /// <param name="query">query</param>
         /// <returns>high lighted result</returns>
-        private static string HightLight(StringBuilder result, List<string> query)
+        private static string HighLight(StringBuilder result, List<string> query)
         {
             foreach (string term in query.Distinct())
             {
-                string str = hightLightPrefix + term + hightLightPostfix;
+                string str = highLightPrefix + term + highLightPostfix;
                 // Plain substring replacement marks every occurrence, including ones inside longer
                 // words; a repeated query word is marked once. A later term can also match text
                 // inside markup added for an earlier term.
