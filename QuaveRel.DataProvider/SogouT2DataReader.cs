@@ -33,11 +33,11 @@ namespace QuaveRel.DataProvider {
             try {
                 // A record is five lines: the first is skipped, then url, id and a single content
                 // line, then a blank separator.
-                string line = reader.ReadLine();
+                reader.ReadLine();
                 string urlLine = reader.ReadLine();
                 string docIdLine = reader.ReadLine();
                 string contentLine = reader.ReadLine();
-                string emptyLine = reader.ReadLine();
+                reader.ReadLine();
                 // Drops 5 leading and 6 trailing characters.
                 data.Url = urlLine.Substring(5, urlLine.Length - 11);
                 // Drops 7 leading and 8 trailing characters.

@@ -140,7 +140,7 @@ namespace QuaveRel.IndexCreator
                 {
                     // Reading the file back only checks that it deserializes; the result is
                     // discarded and any failure surfaces through the catch blocks below.
-                    Dictionary<string, DictionaryIndexEntity> k = Serializer.Deserialize<Dictionary<string, DictionaryIndexEntity>>(fs);
+                    Serializer.Deserialize<Dictionary<string, DictionaryIndexEntity>>(fs);
                 }
             }
             catch (IOException e)
@@ -171,10 +171,9 @@ namespace QuaveRel.IndexCreator
         private void AddSentence(int docID, string sentence, short senIndex, TermHTMLPosition termPos)
         {
             // 若句子为空，则直接返回
-            if (string.IsNullOrEmpty(sentence) || sentence.Length == 0)
+            if (string.IsNullOrEmpty(sentence))
             {
-                // The Length check is already covered by IsNullOrEmpty; whitespace-only sentences
-                // still reach the segmenter.
+                // Whitespace-only sentences still reach the segmenter.
                 return;
             }
 

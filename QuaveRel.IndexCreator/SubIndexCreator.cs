@@ -98,7 +98,6 @@ namespace QuaveRel.IndexCreator
             }
             catch (Exception e)
             {
-                Logger logger = LogManager.GetCurrentClassLogger();
                 logger.Error("In subindex creator, CreateSubIndex: {0}", e.Message);
                 throw;
             }
@@ -114,7 +113,7 @@ namespace QuaveRel.IndexCreator
             for (int i = 0; i < ConfigIndex.Default.DocumentNumPerIndex; i++)
             {
                 // 若数据读取完，则直接退出
-                DataProvider.DataEntity data = dataReader.GetNextData();
+                DataEntity data = dataReader.GetNextData();
                 // A null result ends this sub index early; the outer loop then decides whether
                 // more data remains.
                 if (null == data)

@@ -19,7 +19,7 @@ namespace QuaveRel.IndexExample
 			SougouT2DataReader reader = new SougouT2DataReader();
 			int index = 0;
 			// Reading continues until GetNextData returns null, which marks the end of the corpus.
-			while ( 1 == 1 )
+			while ( true )
 			{
 				DataProvider.DataEntity entity = reader.GetNextData();
                 if ( entity == null )

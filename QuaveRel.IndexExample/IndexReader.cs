@@ -36,7 +36,7 @@ namespace QuaveRel.IndexExample
 					{
 						// SentenceIndex points into the parsed document's sentence list, so both
 						// must come from the same index.
-						logger.Trace( sentence[(int)entity.SentenceIndex] );
+						logger.Trace( sentence[entity.SentenceIndex] );
 					}
 				}
 

@@ -18,7 +18,7 @@ namespace QuaveRel.IndexMerger
     {
         DocumentIndex documentIndex;
         DictionaryIndex dictionaryIndex;
-        NLog.Logger logger;
+        Logger logger;
 
         public SubIndexMerger()
         {

@@ -244,13 +244,13 @@ namespace QuaveRel.IndexReader
         /// </summary>
         /// <param name="docID"></param>
         /// <returns></returns>
-        internal IndexEntities.Document.OriginalDocumentEnity GetOriginalDocumentByID(int docID)
+        internal OriginalDocumentEnity GetOriginalDocumentByID(int docID)
         {
             if (!documentOffset.ContainsKey(docID))
                 return null;
 
             originalDocumentStream.Position = documentOffset[docID].OriginalDocumentOffset;
-            return Serializer.Deserialize<IndexEntities.Document.OriginalDocumentEnity>(originalDocumentStream);
+            return Serializer.Deserialize<OriginalDocumentEnity>(originalDocumentStream);
         }
 
         /// <summary>

@@ -55,10 +55,7 @@ namespace QuaveRel.LinkAnalyser
                 for (int i = 0; i < count; i++)
                 {
                     OriginalDocumentEnity doc = index.GetOriginalDocumentByID(i);
-                    string content = doc.Content;
-                    string URL = doc.URL;
-
-                    DocumentWithLinks links = new DocumentWithLinks(content, URL);
+                    DocumentWithLinks links = new DocumentWithLinks(doc.Content, doc.URL);
                     List<string> urls = links.References;
                     // Out degree counts every reference, including links to pages outside the
                     // index.

@@ -39,7 +39,7 @@ namespace QuaveRel.LinkAnalyser
 				logger.Debug("Save page rank and update inverted list.");
 				UpDateIndexFiles();
 			}
-			catch (System.Exception ex)
+			catch (Exception ex)
 			{
 				// Logged then rethrown so the caller still sees the failure.
 				logger.Error("Error in Ranker: {0}",  ex.Message);

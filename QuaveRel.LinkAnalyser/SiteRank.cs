@@ -60,10 +60,7 @@ namespace QuaveRel.LinkAnalyser
 				for (int i = 0; i < max; i++)
 				{
 					OriginalDocumentEnity doc = index.GetOriginalDocumentByID(i);
-					string content = doc.Content;
-					string URL = doc.URL;
-
-					DocumentWithLinks links = new DocumentWithLinks(content, URL);
+					DocumentWithLinks links = new DocumentWithLinks(doc.Content, doc.URL);
 					List<string> urls = links.References;
 					string pageSite = HtmlUtility.GetUrlDomain(doc.URL);
 					int siteFrom = dicSiteToID[pageSite];

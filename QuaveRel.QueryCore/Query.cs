@@ -121,7 +121,7 @@ namespace QuaveRel.QueryCore
         /// </summary>
         /// <param name="id">document id</param>
         /// <returns>document</returns>
-        public static QuaveRel.IndexEntities.Document.OriginalDocumentEnity GetOriginalDocument(int id)
+        public static OriginalDocumentEnity GetOriginalDocument(int id)
         {
             // Unlike GetQueryResult, this has no Init check, so it needs Init to have run first.
             return index.GetOriginalDocumentByID(id);
@@ -258,9 +258,7 @@ namespace QuaveRel.QueryCore
                 }
             }
 
-            string str = HighLight(result, query);
-
-            return str;
+            return HighLight(result, query);
         }
 
         /// <summary>

@@ -9,9 +9,6 @@ namespace QuaveRel.QueryExample
     {
         static void Main(string[] args)
         {
-            // This logger is never used; QueryRunner gets its own.
-            NLog.Logger logger = LogManager.GetCurrentClassLogger();
-
             QueryRunner runner = new QueryRunner();
             runner.Run();
         }
@@ -25,8 +22,8 @@ namespace QuaveRel.QueryExample
         {
             // Init must run before GetQueryResult in TestQuery; the logger is also assigned here,
             // so TestQuery must not be called before Run.
-            QuaveRel.QueryCore.Query.Init();
-            logger = NLog.LogManager.GetCurrentClassLogger();
+            Query.Init();
+            logger = LogManager.GetCurrentClassLogger();
 
             TestQuery("北京 北大");
         }

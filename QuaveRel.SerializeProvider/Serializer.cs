@@ -14,7 +14,7 @@ namespace QuaveRel.SerializeProvider
             providerIndex = QuaveRel.ConfigProvider.ConfigCommon.Default.SerializeProviderIndex;
         }
 
-        public static void Serialize<T>(System.IO.Stream destination, T instance)
+        public static void Serialize<T>(Stream destination, T instance)
         {
             if(providerIndex == 0)
             {
@@ -31,7 +31,7 @@ namespace QuaveRel.SerializeProvider
             }
         }
 
-        public static T Deserialize<T>(System.IO.Stream source)
+        public static T Deserialize<T>(Stream source)
         {
             if(providerIndex == 0)
             {

@@ -57,15 +57,8 @@ namespace QuaveRel.IndexEntities.Dictionary
 
         public override string ToString()
         {
-            return string.Format("TID: {0}, DF: {1}, TotalTf: {2}, TFTitle: {3}, IsStopped: {4}, Type: {5}", new object[]
-            {
-                this.ID,
-                this.DF,
-                this.TotalTF,
-                this.TotalTFInTitle,
-                this.IsStopped,
-                this.TermType
-            });
+            return string.Format("TID: {0}, DF: {1}, TotalTf: {2}, TFTitle: {3}, IsStopped: {4}, Type: {5}",
+                this.ID, this.DF, this.TotalTF, this.TotalTFInTitle, this.IsStopped, this.TermType);
         }
 
         [ProtoMember(1)]
