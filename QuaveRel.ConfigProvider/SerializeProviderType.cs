@@ -3,7 +3,7 @@ namespace QuaveRel.ConfigProvider
     /// <summary>
     /// Names the available serialization kinds.
     /// </summary>
-    enum SerializeProviderType
+    public enum SerializeProviderType
     {
         DotNetDefault, ProtoBuf
     }
