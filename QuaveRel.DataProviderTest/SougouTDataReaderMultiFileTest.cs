@@ -43,7 +43,7 @@ namespace QuaveRel.DataProviderTest
         [ClassInitialize()]
         public static void MyClassInitialize(TestContext testContext)
 	    {
-            string dataMinePath = "../Data/SogouT.mini";
+            string dataMiniPath = "../Data/SogouT.mini";
             sougouDataDir = "sougouDataDir_Temp/";
             // The copies go into a folder relative to the working directory. File.Copy overwrites a
             // copy that is already there, for example one left by a run that stopped before cleanup.
@@ -52,11 +52,11 @@ namespace QuaveRel.DataProviderTest
             {
                 // The copies are named 0 to 4 so they form one directory of identical files for
                 // the reader to go through.
-                File.Copy(dataMinePath, sougouDataDir + i.ToString(), true);
+                File.Copy(dataMiniPath, sougouDataDir + i.ToString(), true);
             }
             // reset the directory to temp dir.
             sougouDataPath = ConfigDataProvider.Default.SogouTDataPath;
-            // This class points SougouTDataPath at a directory rather than a single file, so the
+            // This class points SogouTDataPath at a directory rather than a single file, so the
             // reader has to handle several files under one setting.
             ConfigDataProvider.Default.SogouTDataPath = sougouDataDir;
         }
